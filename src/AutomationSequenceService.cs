@@ -4,7 +4,6 @@ using System.Runtime.ConstrainedExecution;
 using System.Security;
 using System.Security.Permissions;
 using Vector.CANalyzer.Serialization;
-using Vector.CommonUtilities;
 
 namespace Vector.CANalyzer.AutomationSequences
 {

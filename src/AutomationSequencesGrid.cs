@@ -172,11 +172,11 @@ namespace Vector.CANalyzer.AutomationSequences
                 IAutomationSequence automSeq = GetAutomationSequenceFromRowHandle(gridHitInfo.RowHandle);
                 if (automSeq != null)
                 {
-                    if (automSeq.SequenceState == AutomationSequenceState.eFileNotFound)
+                    if (automSeq.SequenceState == (int)AutomationSequenceState.eFileMissing)
                     {
                         if (automSeq.SequenceType == AutomationSequenceType.eMacro)
                         {
-                            e.Info = new ToolTipControlInfo(gridHitInfo.HitTest, automSeq.FileName, Resources.InvalidMacro, ToolTipIconType.Warning);
+                            e.Info = new ToolTipControlInfo(gridHitInfo.HitTest, automSeq.FileName, String.Format(Resources.InvalidMacro, automSeq.FileName), ToolTipIconType.Warning);
                         }
                         else if (automSeq.SequenceType == AutomationSequenceType.eVisualSequence)
                         {
@@ -204,32 +204,32 @@ namespace Vector.CANalyzer.AutomationSequences
             // bound row.
             if (mGridViewAutomationSequences.FocusedColumn == colName)
             {
-                if ((SelectedAutomationSequence.SequenceState != AutomationSequenceState.eInActive) &&
-                    (SelectedAutomationSequence.SequenceState != AutomationSequenceState.eFileNotFound))
+                if ((SelectedAutomationSequence.SequenceState != (int)AutomationSequenceState.eStopped) &&
+                    (SelectedAutomationSequence.SequenceState != (int)AutomationSequenceState.eFileMissing))
                 {
                     e.Cancel = true;
                 }
             }
             else if (mGridViewAutomationSequences.FocusedColumn == colReplayRepetition)
             {
-                if ((SelectedAutomationSequence.SequenceState != AutomationSequenceState.eInActive) &&
-                    (SelectedAutomationSequence.SequenceState != AutomationSequenceState.eFileNotFound))
+                if ((SelectedAutomationSequence.SequenceState != (int)AutomationSequenceState.eStopped) &&
+                    (SelectedAutomationSequence.SequenceState != (int)AutomationSequenceState.eFileMissing))
                 {
                     e.Cancel = true;
                 }
             }
             else if (mGridViewAutomationSequences.FocusedColumn == colActive)
             {
-                if ((SelectedAutomationSequence.SequenceState != AutomationSequenceState.eInActive) &&
-                    (SelectedAutomationSequence.SequenceState != AutomationSequenceState.eFileNotFound))
+                if ((SelectedAutomationSequence.SequenceState != (int)AutomationSequenceState.eStopped) &&
+                    (SelectedAutomationSequence.SequenceState != (int)AutomationSequenceState.eFileMissing))
                 {
                     e.Cancel = true;
                 }
             }
             else if (mGridViewAutomationSequences.FocusedColumn == colAutoStart)
             {
-                if ((SelectedAutomationSequence.SequenceState != AutomationSequenceState.eInActive) &&
-                    (SelectedAutomationSequence.SequenceState != AutomationSequenceState.eFileNotFound))
+                if ((SelectedAutomationSequence.SequenceState != (int)AutomationSequenceState.eStopped) &&
+                    (SelectedAutomationSequence.SequenceState != (int)AutomationSequenceState.eFileMissing))
                 {
                     e.Cancel = true;
                 }
@@ -275,7 +275,7 @@ namespace Vector.CANalyzer.AutomationSequences
                     // count, e.g. description plus 5 gives the caption ending in 5.
                     if ((int)mGridViewAutomationSequences.GetRowCellValue(e.RowHandle, colReplayRepetition) == cUserDefinedRepetitionIndex)
                     {
-                        int userDefindedCount = mControlButtonCallbacks.GetCustomRepetition(GetAutomationSequenceFromRowHandle(e.RowHandle));
+                        string userDefindedCount = mControlButtonCallbacks.GetCustomRepetition(GetAutomationSequenceFromRowHandle(e.RowHandle));
                         // This only runs for macro grids in practice, because
                         // InitializeControlButtonEditor removes item 2 for visual sequences;
                         // indexing Items[2] there would fail if a row still held value 2.
@@ -285,7 +285,7 @@ namespace Vector.CANalyzer.AutomationSequences
                     // missing its file, matching the states in which ShowingEditor refuses to open
                     // an editor.
                     int state = (int)mGridViewAutomationSequences.GetRowCellValue(e.RowHandle, colSequenceState);
-                    if ((state != (int)AutomationSequenceState.eFileNotFound) && (state != (int)AutomationSequenceState.eInActive))
+                    if ((state != (int)AutomationSequenceState.eFileMissing) && (state != (int)AutomationSequenceState.eStopped))
                     {
                         ButtonEditViewInfo editViewInfo = (e.Cell.ViewInfo as ButtonEditViewInfo);
                         if (editViewInfo != null)
@@ -303,7 +303,7 @@ namespace Vector.CANalyzer.AutomationSequences
             else if ((e.Column == colAutoStart) || (e.Column == colActive))
             {
                 int state = (int)mGridViewAutomationSequences.GetRowCellValue(e.RowHandle, colSequenceState);
-                if ((state != (int)AutomationSequenceState.eFileNotFound) && (state != (int)AutomationSequenceState.eInActive))
+                if ((state != (int)AutomationSequenceState.eFileMissing) && (state != (int)AutomationSequenceState.eStopped))
                 {
                     CheckEditViewInfo checkEditViewInfo = (e.Cell.ViewInfo as CheckEditViewInfo);
                     if (checkEditViewInfo != null)

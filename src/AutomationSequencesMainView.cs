@@ -7,9 +7,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.ViewInfo;
 
 using DevExpress.XtraGrid.Columns;
-using Vector.CANalyzer.XLInterface;
-using Vector.CANoe.VFrame;
-using Vector.CANalyzer.Serialization.AllowedModes;
 
 namespace Vector.CANalyzer.AutomationSequences
 {
@@ -201,7 +198,7 @@ namespace Vector.CANalyzer.AutomationSequences
         private void ApplyCANoeCANalyzerFeatureMatrix()
         {
             //Enable/Disable features and remove pages depending on the feature options
-            if (mComponentWrapper.MacroOptions == FeatureOptions.eDisabled)
+            if (mComponentWrapper.MacroOptions == FeatureOptions.eNotAvailable)
             {
                 mSequencesTabControl.TabPages.Remove(mPageMacros);
             }
@@ -219,7 +216,7 @@ namespace Vector.CANalyzer.AutomationSequences
                     mAddMacroToolStripMenuItem.Enabled = false;
                 }
             }
-            if (mComponentWrapper.SnippetOptions == FeatureOptions.eDisabled)
+            if (mComponentWrapper.SnippetOptions == FeatureOptions.eNotAvailable)
             {
                 mSequencesTabControl.TabPages.Remove(mPageSnippets);
             }
@@ -236,7 +233,7 @@ namespace Vector.CANalyzer.AutomationSequences
                 }
             }
 
-            if (mComponentWrapper.VisualSequenceOptions == FeatureOptions.eDisabled)
+            if (mComponentWrapper.VisualSequenceOptions == FeatureOptions.eNotAvailable)
             {
                 mSequencesTabControl.TabPages.Remove(mPageVisualSequences);
             }
@@ -856,7 +853,7 @@ namespace Vector.CANalyzer.AutomationSequences
                     // Macro details can be edited only while the macro is closed.
                     // Warn-on-overwrite also requires read-only to be off, and the animation time
                     // also requires animation to be on.
-                    bool editable = (automationSequence.SequenceState == AutomationSequenceStates.eSequenceStateClosed);
+                    bool editable = (automationSequence.SequenceState == (int)AutomationSequenceState.eStopped);
                     mCBReadOnly.Enabled = editable;
                     mCBWarnOverwrite.Enabled = editable && !mCBReadOnly.Checked;
                     mCBAnimated.Enabled = editable;

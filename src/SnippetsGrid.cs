@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.Utils;
 using Vector.CANalyzer.AutomationSequences.Properties;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraEditors.Repository;
 using Vector.Common.DevExpress;
 
@@ -222,7 +221,7 @@ namespace Vector.CANalyzer.AutomationSequences
                 IAutomationSequence snippet = GetSnippetFromRowHandle(hitInfo.RowHandle);
                 if(snippet != null)
                 {
-                    if (snippet.SequenceState == SequenceState.InvalidFile)
+                    if (snippet.SequenceState == (int)AutomationSequenceState.eFileMissing)
                     {
                         // A file marked InvalidFile gets the warning text and icon, and every
                         // other file shows just its name.

@@ -305,7 +305,7 @@ namespace Vector.CANalyzer.AutomationSequences.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The selected snippet will be removed from the project. The project will be saved automatically.
+        ///   Looks up a localized string similar to The selected snippet of &quot;{0}&quot; will be removed from the project. The project will be saved automatically.
         ///
         ///Do you want to continue?.
         /// </summary>
@@ -326,7 +326,7 @@ namespace Vector.CANalyzer.AutomationSequences.Properties {
         
         /// <summary>
         ///   Looks up a localized string similar to The display name must be unique.
-        ///Snippet already contains an entry with display name &quot;{0}.{1}&quot;..
+        ///Snippet already contains an entry with display name &quot;{0}&quot;..
         /// </summary>
         internal static string SnippetDisplayNameNotUnique {
             get {
