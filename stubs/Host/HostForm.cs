@@ -204,7 +204,7 @@ namespace Host
 
         private void UpdateTitle()
         {
-            Text = "Automation Sequences Host (" + mApplication.Edition + ")" + (mApplication.HostConfiguration.IsModified ? " *" : string.Empty);
+            Text = mComponentControl.Text + " - Host (" + mApplication.Edition + ")" + (mApplication.HostConfiguration.IsModified ? " *" : string.Empty);
         }
     }
 }
