@@ -221,11 +221,14 @@ namespace Vector.CANalyzer.AutomationSequences
             {
                 result = info.GetInt16(name);
             }
-            // catch SerializationException or InvalidCastException
+            // catch SerializationException, InvalidCastException or OverflowException
             catch (System.Runtime.Serialization.SerializationException)
             {
             }
             catch (InvalidCastException)
+            {
+            }
+            catch (OverflowException)
             {
             }
 

@@ -56,11 +56,58 @@ namespace AutomationSequences.Tests
             return Field<T>(View, name);
         }
 
-        /// <summary>Clicks a toolbar button or menu item as the user does.</summary>
+        /// <summary>
+        /// Clicks a toolbar button or context menu item with the mouse, as the user does (the menu
+        /// opens first); Mono's PerformClick would not tell the tool strip.
+        /// </summary>
         public static void Click(ToolStripItem item)
         {
-            item.PerformClick();
+            ToolStrip owner = item.Owner;
+            if (owner is ContextMenuStrip && !owner.Visible)
+            {
+                ((ContextMenuStrip)owner).Show(Cursor.Position);
+                Pump();
+            }
+            Rectangle r = item.Bounds;
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            Raise(owner, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, e.X, e.Y, 0));
+            Raise(owner, "OnMouseDown", e);
+            Raise(owner, "OnMouseUp", e);
             Pump();
+        }
+
+        /// <summary>Presses the mouse on a cell (button i of n for a button cell), as the user does.</summary>
+        public static void ClickCell(GridControl grid, int rowHandle, GridColumn column, int button = 0, int buttons = 1)
+        {
+            Rectangle r = ((GridView)grid.MainView).GetCellBounds(rowHandle, column);
+            Assert.False(r.IsEmpty, "cell not on screen");
+            Point p = new Point(r.X + r.Width * (2 * button + 1) / (2 * buttons), r.Y + r.Height / 2);
+            Raise(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+            Raise(grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+            Pump();
+        }
+
+        /// <summary>Presses a key on a control, as the keyboard does.</summary>
+        public static void Key(Control control, Keys key)
+        {
+            Raise(control, "OnKeyDown", new KeyEventArgs(key));
+            Pump();
+        }
+
+        /// <summary>Calls a control's protected event method (OnMouseDown, OnKeyDown, ...) as Windows Forms does on input.</summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>Compiles a .NET assembly holding the source's public static methods: a snippet module.</summary>
+        public string BuildSnippetModule(string name, string source)
+        {
+            string file = Path.Combine(Folder, name + ".dll");
+            var result = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(
+                new System.CodeDom.Compiler.CompilerParameters { OutputAssembly = file }, source);
+            Assert.False(result.Errors.HasErrors);
+            return file;
         }
 
         /// <summary>Runs answer on the first open form of type T once it shows (a modal dialog).</summary>
