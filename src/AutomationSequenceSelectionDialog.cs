@@ -237,8 +237,8 @@ namespace Vector.CANalyzer.AutomationSequences
 
         private void mButtonOK_Click(object sender, EventArgs e)
         {
-            // The button's own DialogResult of OK is overridden here, so a None result keeps the
-            // dialog open.
+            // The button has no DialogResult of its own (Mono closes a modal form as soon as a
+            // button sets one); only the result set here closes it, so None keeps it open.
             this.DialogResult = this.DialogValidation();
         }
 
@@ -406,7 +406,7 @@ namespace Vector.CANalyzer.AutomationSequences
             this.mButtonCancel.Name = "mButtonCancel";
             this.mButtonCancel.UseVisualStyleBackColor = true;
             componentResourceManager.ApplyResources((object)this.mButtonOK, "mButtonOK");
-            this.mButtonOK.DialogResult = DialogResult.OK;
+            this.mButtonOK.DialogResult = DialogResult.None;
             this.mButtonOK.Name = "mButtonOK";
             this.mButtonOK.UseVisualStyleBackColor = true;
             this.mButtonOK.Click += new EventHandler(this.mButtonOK_Click);
