@@ -461,7 +461,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             return ColumnLayout().Where(c => c.Column == column).Select(c => new Rectangle(c.X, y, c.Width, RowHeight)).FirstOrDefault();
         }
 
-        /// <summary>Reads the rows from the grid's data source again, keeping the focused row.</summary>
+        /// <summary>
+        /// Reads the rows from the grid's data source again, keeping the focused row. As in the real
+        /// grid, rows added or removed regroup a grouped view: its groups start collapsed and the
+        /// focus goes to the first row (callers keep what they need across the change).
+        /// </summary>
         internal void RefreshData()
         {
             if (mLockCount > 0 || mInitializing)
@@ -473,12 +477,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             int previous = mFocusedRowHandle;
             object focusedRow = GetRow(previous);
             string focusedGroup = IsGroupRow(previous) ? mGroups[-1 - previous].Key : null;
+            var oldRows = new HashSet<object>(mRows);
 
             mRows.Clear();
             mGroups.Clear();
             if (mGridControl?.List != null)
             {
                 mRows.AddRange(Sort(mGridControl.List.Cast<object>()));
+            }
+            if (GroupLevels > 0 && !oldRows.SetEquals(mRows))
+            {
+                mExpandedGroups.Clear();
+                previous = GridControl.InvalidRowHandle;
+                focusedRow = null;
+                focusedGroup = null;
             }
             BuildGroups(0, 0, mRows.Count, GridControl.InvalidRowHandle, "");
             UpdateVisibleRows();

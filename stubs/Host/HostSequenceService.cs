@@ -97,8 +97,10 @@ namespace Host
 
         /// <summary>
         /// Adds a macro or visual sequence, or a snippet module with one snippet entry for each
-        /// public static parameterless method of its .NET assembly. Returns null for a snippet
-        /// module whose file is missing or not a loadable assembly, and for other types.
+        /// public static parameterless method of its .NET assembly. A new snippet module, whose file
+        /// does not exist yet, is added without functions (Compile loads them once the file is
+        /// built). Returns null for a snippet module whose file is not a loadable assembly, and for
+        /// other types.
         /// </summary>
         public IAutomationSequence AddAutomationSequence(AutomationSequenceType sequenceType, string sequenceName, string fileName)
         {
@@ -113,10 +115,10 @@ namespace Host
                     Console.WriteLine(what + "added");
                     break;
                 case AutomationSequenceType.eSnippetModule:
-                    List<MethodInfo> methods = LoadSnippetMethods(fileName);
+                    List<MethodInfo> methods = File.Exists(fileName) ? LoadSnippetMethods(fileName) : new List<MethodInfo>();
                     if (methods == null)
                     {
-                        Console.WriteLine(what + "missing or not a .NET assembly, nothing added");
+                        Console.WriteLine(what + "not a .NET assembly, nothing added");
                         break;
                     }
                     sequence = new HostSequence(this, sequenceType, sequenceName, fileName, sequenceName, null);
