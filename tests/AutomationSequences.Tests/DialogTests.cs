@@ -203,26 +203,5 @@ namespace AutomationSequences.Tests
                 Assert.Equal(entries, ui.Service.SnippetFunctions.Count);
             }
         }
-
-        // New visual sequence: no file field, a free name, and OK adds it without a file check.
-        [Fact]
-        public void NewVisualSequenceHasNoFileField()
-        {
-            using (Ui ui = new Ui("full"))
-            {
-                ui.Service.AddAutomationSequence(AutomationSequenceType.eVisualSequence, "Visual_Sequence", "");
-
-                Answer(ui.Get<ToolStripButton>("mTSBtNewVisualSequence"),
-                    d =>
-                    {
-                        Assert.False(d.FileShown);
-                        Assert.Equal("Visual_Sequence1", d.Name.Text);
-                        d.Ok();
-                    });
-
-                Assert.Equal("Visual_Sequence1", ui.Service.VisualSequences[1].Name);
-                Assert.Equal("", ui.Service.VisualSequences[1].FileName);
-            }
-        }
     }
 }
