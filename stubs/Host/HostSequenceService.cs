@@ -52,9 +52,10 @@ namespace Host
             }
         }
 
+        /// <summary>Adding snippets is allowed unless the application is the read-only edition.</summary>
         public bool IsAddSnippetAllowed
         {
-            get { return true; }
+            get { return !(Application is Vector.CANoe.IApplication canoe && canoe.IsCANoePex); }
         }
 
         public event EventHandler SnippetsChanging;

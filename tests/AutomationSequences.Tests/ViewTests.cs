@@ -22,7 +22,8 @@ namespace AutomationSequences.Tests
                 Assert.Equal(tabs, string.Join("|", tabControl.TabPages.Cast<TabPage>().Select(p => p.Text)));
                 Assert.StartsWith("Function Browser", ui.Form.Text);
                 foreach (string item in new[] { "mTSBtNewVisualSequence", "mTSBtImportVisualSequence", "mNewVisualSequenceToolStripMenuItem",
-                    "mNewFromTemplateToolStripMenuItem", "mTSBtNewMacro", "mTSBtAddMacro", "mNewMacroToolStripMenuItem", "mAddMacroToolStripMenuItem" })
+                    "mNewFromTemplateToolStripMenuItem", "mTSBtNewMacro", "mTSBtAddMacro", "mNewMacroToolStripMenuItem", "mAddMacroToolStripMenuItem",
+                    "mTSBtNewSnippet", "mTSBtAddSnippet" })
                 {
                     Assert.Equal(canCreate, ui.Get<ToolStripItem>(item).Enabled);
                 }
