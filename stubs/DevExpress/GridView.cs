@@ -19,7 +19,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public enum DrawFocusRectStyle { None, CellFocus, RowFocus }
+    public enum DrawFocusRectStyle { None }
 
     public class GridOptionsView
     {
@@ -177,10 +177,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                     return;
                 }
                 CloseEditor();
-                GridColumn previous = mFocusedColumn;
                 mFocusedColumn = value;
                 Invalidate();
-                FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(previous, value));
+                FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs());
             }
         }
 
@@ -636,7 +635,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var bounds = new Rectangle(x, 0, columnWidth, HeaderHeight);
                 ControlPaint.DrawBorder3D(g, bounds, Border3DStyle.Etched, Border3DSide.Right | Border3DSide.Bottom);
                 HorzAlignment alignment = column.AppearanceHeader.TextOptions.HAlignment;
-                TextFormatFlags flags = (alignment == HorzAlignment.Center) ? TextFormatFlags.HorizontalCenter : (alignment == HorzAlignment.Far) ? TextFormatFlags.Right : TextFormatFlags.Left;
+                TextFormatFlags flags = (alignment == HorzAlignment.Center) ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left;
                 string caption = column.OptionsColumn.ShowCaption ? (string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption) : "";
                 TextRenderer.DrawText(g, caption, font, Rectangle.Inflate(bounds, -3, 0), SystemColors.ControlText, flags | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
             }
@@ -685,7 +684,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Invalidate();
             if (previous != rowHandle || rowObjectChanged)
             {
-                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, rowHandle));
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs());
             }
         }
 
@@ -817,8 +816,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 case ShowButtonModeEnum.ShowAlways:
                     return true;
-                case ShowButtonModeEnum.ShowForFocusedRow:
-                    return rowHandle == mFocusedRowHandle;
                 case ShowButtonModeEnum.ShowOnlyInEditor:
                     return false;
                 default:

@@ -173,11 +173,6 @@ namespace DevExpress.XtraEditors.Repository
             return new CheckEditViewInfo(this);
         }
 
-        internal override string GetDisplayText(object value)
-        {
-            return "";
-        }
-
         internal override void OnEditorMouseDown(BaseEdit editor, Point point)
         {
             editor.EditValue = !(editor.EditValue is bool && (bool)editor.EditValue);

@@ -54,10 +54,6 @@ namespace DevExpress.Utils
         private ToolTip mHoverTip;
         private string mHoverKey;
 
-        public ToolTipController()
-        {
-        }
-
         public ToolTipController(IContainer container)
         {
             container?.Add(this);
@@ -167,9 +163,6 @@ namespace DevExpress.Utils
             {
                 case ToolTipIconType.Warning:
                     return ToolTipIcon.Warning;
-                case ToolTipIconType.Error:
-                    return ToolTipIcon.Error;
-                case ToolTipIconType.Information:
                 case ToolTipIconType.Question:
                     return ToolTipIcon.Info;
                 default:

@@ -5,7 +5,6 @@
 // plus the internal ValueHelper that reads and writes bound row properties).
 // Only what the component's files use; images are blank placeholders.
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -16,12 +15,12 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { Default, True, False }
 
-    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum HorzAlignment { Default, Center }
 
-    public enum ToolTipIconType { None, Information, Question, Warning, Error }
+    public enum ToolTipIconType { None, Question, Warning }
 
     /// <summary>When a grid cell opens its editor.</summary>
-    public enum EditorShowMode { Default, MouseDown, MouseUp, Click }
+    public enum EditorShowMode { Default, Click }
 
     public class AppearanceOptions
     {
@@ -53,10 +52,7 @@ namespace DevExpress.Utils
     {
         public KeyShortcut(Keys key)
         {
-            Key = key;
         }
-
-        public Keys Key { get; }
     }
 
     /// <summary>Rich tooltip of an editor button; the designer passes null.</summary>
@@ -71,10 +67,6 @@ namespace DevExpress.Utils
 
     public class ImageCollection : Component, ISupportInitialize
     {
-        public ImageCollection()
-        {
-        }
-
         public ImageCollection(IContainer container)
         {
             container?.Add(this);
@@ -92,33 +84,23 @@ namespace DevExpress.Utils
         }
     }
 
-    /// <summary>The images of an ImageCollection with their keys.</summary>
+    /// <summary>The images of an ImageCollection; images are blank placeholders, so their keys are not kept.</summary>
     public class Images
     {
-        private readonly List<Image> mImages = new List<Image>();
-        private readonly List<string> mKeys = new List<string>();
-
-        /// <summary>Names the image at index, adding blank 16x16 images up to it.</summary>
         public void SetKeyName(int index, string name)
         {
-            while (mImages.Count <= index)
-            {
-                mImages.Add(new Bitmap(16, 16));
-                mKeys.Add("");
-            }
-            mKeys[index] = name;
         }
     }
 }
 
 namespace DevExpress.Utils.Drawing
 {
-    public enum ObjectState { Normal, Hot, Pressed, Disabled }
+    public enum ObjectState { Normal, Disabled }
 }
 
 namespace DevExpress.LookAndFeel
 {
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
+    public enum LookAndFeelStyle { Style3D, Skin }
 
     public class UserLookAndFeel
     {

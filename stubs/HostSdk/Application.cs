@@ -56,15 +56,13 @@ namespace Vector.CANalyzer.Serialization
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class RequiredApplicationVersionAttribute : Attribute
     {
-        public RequiredApplicationVersionAttribute(int version) { Version = version; }
-        public int Version { get; private set; }
+        public RequiredApplicationVersionAttribute(int version) { }
     }
 
     /// <summary>Marks the serialization version of a component.</summary>
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class VersionableAttribute : Attribute
     {
-        public VersionableAttribute(int major, int minor, int build) { Version = new Version(major, minor, build); }
-        public Version Version { get; private set; }
+        public VersionableAttribute(int major, int minor, int build) { }
     }
 }
