@@ -262,9 +262,9 @@ namespace Vector.CANalyzer.AutomationSequences
             EnableSnippetButtons();
 
             mTSBtDebugModeSnippets.Checked = mAutomationService.LoadSnippetsInAppDomains;
-            // The snippet debug-mode toggle can change only while no measurement runs. Its checked
-            // state is reloaded from the service each time.
-            mTSBtDebugModeSnippets.Enabled = !measurementRunning;
+            // The snippet debug-mode toggle can change only while no measurement runs and the
+            // snippet feature is not read-only. Its checked state is reloaded from the service each time.
+            mTSBtDebugModeSnippets.Enabled = !measurementRunning && mComponentWrapper.SnippetOptions != FeatureOptions.eReadOnly;
             mSnippetsGrid.Refresh();
         }
 

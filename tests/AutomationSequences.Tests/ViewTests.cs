@@ -6,8 +6,8 @@ namespace AutomationSequences.Tests
 {
     public class ViewTests
     {
-        // Job 1 through the view the host shows: tabs by edition, create and import items of a
-        // read-only edition disabled.
+        // Job 1 through the view the host shows: tabs by edition, create and import items and the
+        // snippet debug-mode toggle of a read-only edition disabled.
         [Theory]
         [InlineData("full", "Visual Sequences|Macros|Snippets", true)]
         [InlineData("readonly", "Visual Sequences|Macros|Snippets", false)]
@@ -23,7 +23,7 @@ namespace AutomationSequences.Tests
                 Assert.StartsWith("Function Browser", ui.Form.Text);
                 foreach (string item in new[] { "mTSBtNewVisualSequence", "mTSBtImportVisualSequence", "mNewVisualSequenceToolStripMenuItem",
                     "mNewFromTemplateToolStripMenuItem", "mTSBtNewMacro", "mTSBtAddMacro", "mNewMacroToolStripMenuItem", "mAddMacroToolStripMenuItem",
-                    "mTSBtNewSnippet", "mTSBtAddSnippet" })
+                    "mTSBtNewSnippet", "mTSBtAddSnippet", "mTSBtDebugModeSnippets" })
                 {
                     Assert.Equal(canCreate, ui.Get<ToolStripItem>(item).Enabled);
                 }
