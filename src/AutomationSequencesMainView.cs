@@ -319,6 +319,7 @@ namespace Vector.CANalyzer.AutomationSequences
                     }
                 }
             }
+            selectSequenceDialog.Dispose();
         }
 
         /// <summary>
@@ -894,9 +895,9 @@ namespace Vector.CANalyzer.AutomationSequences
                 {
                     // Characters are dropped from the end one at a time, and each new length is
                     // measured with the ellipsis attached. The loop stops at the first prefix
-                    // whose text plus "..." fits the box width. The full name is then shown as a
+                    // whose text plus "..." fits the box width, or at the empty prefix. The full name is then shown as a
                     // tooltip; a name that fits clears the tooltip.
-                    while (sizeNew.Width > mGBMacroDetails.Size.Width)
+                    while (sizeNew.Width > mGBMacroDetails.Size.Width && fittedMacroName.Length > 0)
                     {
                         fittedMacroName = fittedMacroName.Substring(0, fittedMacroName.Length - 1);
                         sizeNew = g.MeasureString(fittedMacroName + "...", mGBMacroDetails.Font);

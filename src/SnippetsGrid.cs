@@ -189,15 +189,15 @@ namespace Vector.CANalyzer.AutomationSequences
 
         private int GetGroupRowHandleFromSnippet(IAutomationSequence snippet)
         {
-            // -1 is returned for a null snippet or one that is not in the grid. Callers pass it
-            // straight to SelectRow, ExpandGroupRow and FocusedRowHandle.
-            int retVal = -1;
+            // InvalidRowHandle is returned for a null snippet or one that is not in the grid. Callers
+            // pass it straight to SelectRow, ExpandGroupRow and FocusedRowHandle.
+            int retVal = DevExpress.XtraGrid.GridControl.InvalidRowHandle;
 
             if (snippet == null)
                 return retVal;
 
             // Data row handles run from 0 to DataRowCount - 1. The match compares references, so a
-            // different object with equal values is not found and the method returns -1.
+            // different object with equal values is not found and the method returns InvalidRowHandle.
             for (int i = 0; i < mSnippetsGridView.DataRowCount; i++)
             {
                 if (snippet == GetSnippetFromRowHandle(i))
@@ -225,7 +225,7 @@ namespace Vector.CANalyzer.AutomationSequences
                     {
                         // A file marked InvalidFile gets the warning text and icon, and every
                         // other file shows just its name.
-                        e.Info = new ToolTipControlInfo(snippet, snippet.FileName, Resources.InvalidSnippet, ToolTipIconType.Question);
+                        e.Info = new ToolTipControlInfo(snippet, snippet.FileName, Resources.InvalidSnippet, ToolTipIconType.Warning);
                     }
                     else
                     {
