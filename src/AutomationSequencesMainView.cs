@@ -263,7 +263,8 @@ namespace Vector.CANalyzer.AutomationSequences
 
             mTSBtDebugModeSnippets.Checked = mAutomationService.LoadSnippetsInAppDomains;
             // The snippet debug-mode toggle can change only while no measurement runs and the
-            // snippet feature is not read-only. Its checked state is reloaded from the service each time.
+            // snippet feature is not read-only. Its checked state is reloaded from the service
+            // each time.
             mTSBtDebugModeSnippets.Enabled = !measurementRunning && mComponentWrapper.SnippetOptions != FeatureOptions.eReadOnly;
             mSnippetsGrid.Refresh();
         }
@@ -895,8 +896,8 @@ namespace Vector.CANalyzer.AutomationSequences
                 {
                     // Characters are dropped from the end one at a time, and each new length is
                     // measured with the ellipsis attached. The loop stops at the first prefix
-                    // whose text plus "..." fits the box width, or at the empty prefix. The full name is then shown as a
-                    // tooltip; a name that fits clears the tooltip.
+                    // whose text plus "..." fits the box width, or at the empty prefix. The full
+                    // name is then shown as a tooltip; a name that fits clears the tooltip.
                     while (sizeNew.Width > mGBMacroDetails.Size.Width && fittedMacroName.Length > 0)
                     {
                         fittedMacroName = fittedMacroName.Substring(0, fittedMacroName.Length - 1);
