@@ -37,8 +37,8 @@ namespace Vector.CANalyzer.AutomationSequences
             mNewAutomationSequence = newSequence;
             mAutomationSequenceService = automationService;
             this.InitializeComponent();
-            this.mErrorProvider.SetIconAlignment((Control)this.mTbSequenceName, ErrorIconAlignment.MiddleLeft);
-            this.mErrorProvider.SetIconAlignment((Control)this.mPathEdit, ErrorIconAlignment.MiddleLeft);
+            this.mErrorProvider.SetIconAlignment(this.mTbSequenceName, ErrorIconAlignment.MiddleLeft);
+            this.mErrorProvider.SetIconAlignment(this.mPathEdit, ErrorIconAlignment.MiddleLeft);
             // Only new sequences get a generated default name and path; for adding, the fields
             // start empty.
             if (!this.mNewAutomationSequence)
@@ -130,10 +130,10 @@ namespace Vector.CANalyzer.AutomationSequences
 
         private bool IsValidDisplayName()
         {
-            this.mErrorProvider.SetError((Control)this.mTbSequenceName, string.Empty);
+            this.mErrorProvider.SetError(this.mTbSequenceName, string.Empty);
             if (string.IsNullOrEmpty(this.mTbSequenceName.Text))
             {
-                this.mErrorProvider.SetError((Control)this.mTbSequenceName, Properties.Resources.InvalidDisplayName);
+                this.mErrorProvider.SetError(this.mTbSequenceName, Properties.Resources.InvalidDisplayName);
                 return false;
             }
             // Snippet names must be unique among snippet modules; other types accept any non-empty
@@ -164,7 +164,7 @@ namespace Vector.CANalyzer.AutomationSequences
         {
             try
             {
-                this.mErrorProvider.SetError((Control)this.mPathEdit, string.Empty);
+                this.mErrorProvider.SetError(this.mPathEdit, string.Empty);
                 if (fileMustExist)
                 {
                     if (File.Exists(this.mPathEdit.Path))
@@ -175,10 +175,9 @@ namespace Vector.CANalyzer.AutomationSequences
                     string extension = Path.GetExtension(this.mPathEdit.Path);
                     if (string.IsNullOrEmpty(extension))
                     {
-                        PathEdit pathEdit = this.mPathEdit;
                         // Side effect: a missing extension is appended to the shown path, so
                         // FileName returns the completed path.
-                        pathEdit.Path = pathEdit.Path + "." + AutomationSequenceSelectionDialog.GetFileDefaultExtensionFromType(this.mAutomationSequenceType);
+                        this.mPathEdit.Path += "." + AutomationSequenceSelectionDialog.GetFileDefaultExtensionFromType(this.mAutomationSequenceType);
                     }
                     string directoryName = Path.GetDirectoryName(this.mPathEdit.Path);
                     string fileName = Path.GetFileName(this.mPathEdit.Path);
@@ -189,16 +188,16 @@ namespace Vector.CANalyzer.AutomationSequences
             catch (Exception)
             {
             }
-            this.mErrorProvider.SetError((Control)this.mPathEdit, fileMustExist ? Properties.Resources.InvalidFile : Properties.Resources.InvalidPath);
+            this.mErrorProvider.SetError(this.mPathEdit, fileMustExist ? Properties.Resources.InvalidFile : Properties.Resources.InvalidPath);
             return false;
         }
 
         private bool IsSnippetFileNameInList()
         {
-            this.mErrorProvider.SetError((Control)this.mPathEdit, string.Empty);
+            this.mErrorProvider.SetError(this.mPathEdit, string.Empty);
             if (this.mAutomationSequenceService.IsFileNameInList(this.mPathEdit.Path))
             {
-                this.mErrorProvider.SetError((Control)this.mPathEdit, string.Format(Properties.Resources.SnippetInList, (object)this.mPathEdit.Path));
+                this.mErrorProvider.SetError(this.mPathEdit, string.Format(Properties.Resources.SnippetInList, this.mPathEdit.Path));
                 return true;
             }
             return false;
@@ -206,10 +205,10 @@ namespace Vector.CANalyzer.AutomationSequences
 
         private bool IsMacroFileNameInList()
         {
-            this.mErrorProvider.SetError((Control)this.mPathEdit, string.Empty);
+            this.mErrorProvider.SetError(this.mPathEdit, string.Empty);
             if (this.mAutomationSequenceService.IsFileNameInList(this.mPathEdit.Path))
             {
-                this.mErrorProvider.SetError((Control)this.mPathEdit, string.Format(Properties.Resources.MacroInList, (object)this.mPathEdit.Path));
+                this.mErrorProvider.SetError(this.mPathEdit, string.Format(Properties.Resources.MacroInList, this.mPathEdit.Path));
                 return true;
             }
             return false;
@@ -222,7 +221,7 @@ namespace Vector.CANalyzer.AutomationSequences
         {
             if (!this.mAutomationSequenceService.IsNameInList(AutomationSequenceType.eSnippetModule, this.mTbSequenceName.Text))
                 return true;
-            this.mErrorProvider.SetError((Control)this.mTbSequenceName, string.Format(Properties.Resources.SnippetDisplayNameNotUnique, (object)this.mTbSequenceName.Text));
+            this.mErrorProvider.SetError(this.mTbSequenceName, string.Format(Properties.Resources.SnippetDisplayNameNotUnique, this.mTbSequenceName.Text));
             return false;
         }
 
@@ -246,7 +245,7 @@ namespace Vector.CANalyzer.AutomationSequences
         {
             // Revalidates only while an error is shown, so the icon clears once the input becomes
             // valid.
-            if (!string.IsNullOrEmpty(this.mErrorProvider.GetError((Control)this.mPathEdit)))
+            if (!string.IsNullOrEmpty(this.mErrorProvider.GetError(this.mPathEdit)))
                 this.IsValidFile();
             if (!string.IsNullOrEmpty(this.mTbSequenceName.Text))
                 return;
@@ -264,7 +263,7 @@ namespace Vector.CANalyzer.AutomationSequences
 
         private void mTbSequenceName_Validating(object sender, CancelEventArgs e)
         {
-            if (string.IsNullOrEmpty(this.mErrorProvider.GetError((Control)this.mTbSequenceName)))
+            if (string.IsNullOrEmpty(this.mErrorProvider.GetError(this.mTbSequenceName)))
                 return;
             this.IsValidDisplayName();
         }
@@ -373,7 +372,7 @@ namespace Vector.CANalyzer.AutomationSequences
 
         private void InitializeComponent()
         {
-            this.components = (IContainer)new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(AutomationSequenceSelectionDialog));
             this.mTbSequenceName = new TextBox();
             this.mCbRecordImmediately = new CheckBox();
@@ -389,53 +388,53 @@ namespace Vector.CANalyzer.AutomationSequences
             this.panel1.SuspendLayout();
             ((ISupportInitialize)this.mErrorProvider).BeginInit();
             this.SuspendLayout();
-            componentResourceManager.ApplyResources((object)this.mTbSequenceName, "mTbSequenceName");
+            componentResourceManager.ApplyResources(this.mTbSequenceName, "mTbSequenceName");
             this.mTbSequenceName.Name = "mTbSequenceName";
             this.mTbSequenceName.Validating += new CancelEventHandler(this.mTbSequenceName_Validating);
-            componentResourceManager.ApplyResources((object)this.mCbRecordImmediately, "mCbRecordImmediately");
+            componentResourceManager.ApplyResources(this.mCbRecordImmediately, "mCbRecordImmediately");
             this.mCbRecordImmediately.Checked = true;
             this.mCbRecordImmediately.CheckState = CheckState.Checked;
             this.mCbRecordImmediately.Name = "mCbRecordImmediately";
             this.mCbRecordImmediately.UseVisualStyleBackColor = true;
-            componentResourceManager.ApplyResources((object)this.mLabelFile, "mLabelFile");
+            componentResourceManager.ApplyResources(this.mLabelFile, "mLabelFile");
             this.mLabelFile.Name = "mLabelFile";
-            componentResourceManager.ApplyResources((object)this.mLabelName, "mLabelName");
+            componentResourceManager.ApplyResources(this.mLabelName, "mLabelName");
             this.mLabelName.Name = "mLabelName";
-            componentResourceManager.ApplyResources((object)this.mButtonCancel, "mButtonCancel");
+            componentResourceManager.ApplyResources(this.mButtonCancel, "mButtonCancel");
             this.mButtonCancel.DialogResult = DialogResult.Cancel;
             this.mButtonCancel.Name = "mButtonCancel";
             this.mButtonCancel.UseVisualStyleBackColor = true;
-            componentResourceManager.ApplyResources((object)this.mButtonOK, "mButtonOK");
+            componentResourceManager.ApplyResources(this.mButtonOK, "mButtonOK");
             this.mButtonOK.DialogResult = DialogResult.None;
             this.mButtonOK.Name = "mButtonOK";
             this.mButtonOK.UseVisualStyleBackColor = true;
             this.mButtonOK.Click += new EventHandler(this.mButtonOK_Click);
             this.mFilePanel.BackColor = SystemColors.Control;
-            this.mFilePanel.Controls.Add((Control)this.mPathEdit);
-            this.mFilePanel.Controls.Add((Control)this.mCbRecordImmediately);
-            this.mFilePanel.Controls.Add((Control)this.mLabelFile);
-            componentResourceManager.ApplyResources((object)this.mFilePanel, "mFilePanel");
+            this.mFilePanel.Controls.Add(this.mPathEdit);
+            this.mFilePanel.Controls.Add(this.mCbRecordImmediately);
+            this.mFilePanel.Controls.Add(this.mLabelFile);
+            componentResourceManager.ApplyResources(this.mFilePanel, "mFilePanel");
             this.mFilePanel.Name = "mFilePanel";
-            this.panel1.Controls.Add((Control)this.mTbSequenceName);
-            this.panel1.Controls.Add((Control)this.mLabelName);
-            componentResourceManager.ApplyResources((object)this.panel1, "panel1");
+            this.panel1.Controls.Add(this.mTbSequenceName);
+            this.panel1.Controls.Add(this.mLabelName);
+            componentResourceManager.ApplyResources(this.panel1, "panel1");
             this.panel1.Name = "panel1";
             this.mErrorProvider.BlinkStyle = ErrorBlinkStyle.NeverBlink;
-            this.mErrorProvider.ContainerControl = (ContainerControl)this;
+            this.mErrorProvider.ContainerControl = this;
             this.mPathEdit.AutoValidate = AutoValidate.EnablePreventFocusChange;
-            componentResourceManager.ApplyResources((object)this.mPathEdit, "mPathEdit");
+            componentResourceManager.ApplyResources(this.mPathEdit, "mPathEdit");
             this.mPathEdit.Name = "mPathEdit";
             this.mPathEdit.Path = "";
             this.mPathEdit.PathChanged += new EventHandler(this.mPathEdit_PathChanged);
             this.mPathEdit.Validating += new CancelEventHandler(this.mPathEdit_Validating);
-            this.AcceptButton = (IButtonControl)this.mButtonOK;
-            componentResourceManager.ApplyResources((object)this, "$this");
+            this.AcceptButton = this.mButtonOK;
+            componentResourceManager.ApplyResources(this, "$this");
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.CancelButton = (IButtonControl)this.mButtonCancel;
-            this.Controls.Add((Control)this.mButtonOK);
-            this.Controls.Add((Control)this.mFilePanel);
-            this.Controls.Add((Control)this.mButtonCancel);
-            this.Controls.Add((Control)this.panel1);
+            this.CancelButton = this.mButtonCancel;
+            this.Controls.Add(this.mButtonOK);
+            this.Controls.Add(this.mFilePanel);
+            this.Controls.Add(this.mButtonCancel);
+            this.Controls.Add(this.panel1);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "AutomationSequenceSelectionDialog";
