@@ -275,28 +275,28 @@ namespace Vector.CANalyzer.AutomationSequences
         private void ResolveInitialName()
         {
             string displayNameFromType = AutomationSequenceSelectionDialog.GetDisplayNameFromType(this.mAutomationSequenceType);
-            string str = displayNameFromType;
+            string name = displayNameFromType;
             if (this.mAutomationSequenceType == AutomationSequenceType.eMacro || this.mAutomationSequenceType == AutomationSequenceType.eSnippetModule)
             {
                 string fileDefaultExtensionFromType = AutomationSequenceSelectionDialog.GetFileDefaultExtensionFromType(this.mAutomationSequenceType);
-                string extensionByFileExtension = this.mAutomationSequenceService.GetDefaultPathByFileExtension(fileDefaultExtensionFromType);
+                string defaultPath = this.mAutomationSequenceService.GetDefaultPathByFileExtension(fileDefaultExtensionFromType);
                 string extension = "." + fileDefaultExtensionFromType;
                 // Stops at 99, so if all those files exist the last tried path is used even though
                 // it exists.
-                for (int num = 1; File.Exists(extensionByFileExtension + str + extension) && num < 100; ++num)
-                    str = displayNameFromType + num.ToString();
-                this.mPathEdit.Path = extensionByFileExtension + str + extension;
+                for (int num = 1; File.Exists(defaultPath + name + extension) && num < 100; ++num)
+                    name = displayNameFromType + num.ToString();
+                this.mPathEdit.Path = defaultPath + name + extension;
             }
             else
             {
-                List<string> stringList = new List<string>(this.mAutomationSequenceService.VisualSequences.Count);
+                List<string> existingNames = new List<string>(this.mAutomationSequenceService.VisualSequences.Count);
                 foreach (IAutomationSequence visualSequence in this.mAutomationSequenceService.VisualSequences)
-                    stringList.Add(visualSequence.Name);
-                str = displayNameFromType;
-                for (int index = 1; stringList.Contains(str); ++index)
-                    str = displayNameFromType + index.ToString();
+                    existingNames.Add(visualSequence.Name);
+                name = displayNameFromType;
+                for (int index = 1; existingNames.Contains(name); ++index)
+                    name = displayNameFromType + index.ToString();
             }
-            this.mTbSequenceName.Text = str;
+            this.mTbSequenceName.Text = name;
         }
 
         /// <summary>
@@ -304,15 +304,15 @@ namespace Vector.CANalyzer.AutomationSequences
         /// </summary>
         private string GetSafeFileNameWithoutExtension(string path)
         {
-            string empty = string.Empty;
+            string fileName = string.Empty;
             try
             {
-                empty = Path.GetFileNameWithoutExtension(path);
+                fileName = Path.GetFileNameWithoutExtension(path);
             }
             catch (Exception)
             {
             }
-            return empty;
+            return fileName;
         }
 
         private static string GetDisplayNameFromType(AutomationSequenceType type)
