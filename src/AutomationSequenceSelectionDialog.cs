@@ -354,7 +354,7 @@ namespace Vector.CANalyzer.AutomationSequences
                 case AutomationSequenceType.eMacro:
                     return Properties.Resources.FileDefaultExtensionAsc;
                 case AutomationSequenceType.eVisualSequence:
-                    return Properties.Resources.FileDefaultExtensionisualSequence;
+                    return Properties.Resources.FileDefaultExtensionVisualSequence;
                 case AutomationSequenceType.eSnippet:
                 case AutomationSequenceType.eSnippetModule:
                     return Properties.Resources.FileDefaultExtensionNet;

@@ -115,9 +115,9 @@ namespace Vector.CANalyzer.AutomationSequences.Properties {
         /// <summary>
         ///   Looks up a localized string similar to vseq.
         /// </summary>
-        internal static string FileDefaultExtensionisualSequence {
+        internal static string FileDefaultExtensionVisualSequence {
             get {
-                return ResourceManager.GetString("FileDefaultExtensionisualSequence", resourceCulture);
+                return ResourceManager.GetString("FileDefaultExtensionVisualSequence", resourceCulture);
             }
         }
         
