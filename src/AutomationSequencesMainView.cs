@@ -37,7 +37,7 @@ namespace Vector.CANalyzer.AutomationSequences
             mAutomationService = mComponentWrapper.CANoeApplication.GetService(typeof(IAutomationSequenceService)) as IAutomationSequenceService;
             InitializeComponent();
             // This must run after InitializeComponent, because it touches the designer-created
-            // pages and grids. It also needs mAutomationService, which line 39 fetches first.
+            // pages and grids. It also needs mAutomationService, which is fetched above.
             ApplyCANoeCANalyzerFeatureMatrix();
 
             // The index is restored only after ApplyCANoeCANalyzerFeatureMatrix, because that call
@@ -794,8 +794,8 @@ namespace Vector.CANalyzer.AutomationSequences
                     }
 
                     // The combo box items must stay in the same order as the MacroRecordMode
-                    // values, because the selected index is cast straight to the enum. Line 750
-                    // casts the same way when loading.
+                    // values, because the selected index is cast straight to the enum. The load
+                    // branch below casts the same way.
                     automationSequence.MacroRecordMode = (MacroRecordMode)mComboBoxRecordMode.SelectedIndex;
                     automationSequence.WarnOnOverwrite = mCBWarnOverwrite.Checked;
                     automationSequence.AnimateUserDefined = mCBAnimated.Checked;
@@ -807,11 +807,10 @@ namespace Vector.CANalyzer.AutomationSequences
                     if (mLbUserDefinedRepetition.Enabled)
                     {
                         // The spinner value is rounded half up before the cast, because the cast
-                        // to uint only truncates. new decimal(5, 0, 0, false, 1) is 0.5, so 2.4
-                        // becomes 2.9 and is stored as 2, and 2.6 becomes 3.1 and is stored as 3.
-                        // Whole values pass through unchanged, so 7 becomes 7.5 and is stored as
-                        // 7.
-                        automationSequence.UserDefinedRepetition = (uint)(mNumReplayRepetition.Value + new decimal(5, 0, 0, false, 1));
+                        // to uint only truncates. Adding 0.5 turns 2.4 into 2.9, stored as 2, and
+                        // 2.6 into 3.1, stored as 3. Whole values pass through unchanged, so 7
+                        // becomes 7.5 and is stored as 7.
+                        automationSequence.UserDefinedRepetition = (uint)(mNumReplayRepetition.Value + 0.5m);
                     }
                     automationSequence.ReadOnly = mCBReadOnly.Checked;
 
@@ -860,8 +859,8 @@ namespace Vector.CANalyzer.AutomationSequences
                     mCBWarnOverwrite.Enabled = editable && !mCBReadOnly.Checked;
                     mCBAnimated.Enabled = editable;
                     mNumAnimationTime.Enabled = editable && mCBAnimated.Checked;
-                    // The label and the spinner share one enabled state. Line 732 reads the label
-                    // to decide whether the repetition count is saved.
+                    // The label and the spinner share one enabled state. UpdateMacroDetailEditors
+                    // reads the label to decide whether the repetition count is saved.
                     mLbUserDefinedRepetition.Enabled = (mNumReplayRepetition.Enabled = editable &&
                         2 == automationSequence.ReplayRepetition);
                     mComboBoxRecordMode.Enabled = editable;
