@@ -16,7 +16,7 @@ namespace Vector.CANalyzer.AutomationSequences
     public class AutomationSequencesGrid : UserControl
     {
         // index of the user defined periodic repetition in the repetition combo box
-        private const int cUserDefinedRepetitionIndex = 2;
+        internal const int cUserDefinedRepetitionIndex = 2;
 
         AutomationSequenceType mAutomationSequenceType = AutomationSequenceType.eMacro;
         IControlButtonCallbacks mControlButtonCallbacks = null;

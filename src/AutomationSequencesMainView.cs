@@ -503,9 +503,10 @@ namespace Vector.CANalyzer.AutomationSequences
         /// </summary>
         public string GetCustomRepetition(IAutomationSequence automationSequence)
         {
-            // The suffix, for example " (5)", appears only when ReplayRepetition is 2, the same
-            // value that enables the repetition editor. In every other case it is an empty string.
-            if (null != automationSequence && 2 == automationSequence.ReplayRepetition
+            // The suffix, for example " (5)", appears only when ReplayRepetition is the
+            // user-defined repetition, the same value that enables the repetition editor. In every
+            // other case it is an empty string.
+            if (null != automationSequence && AutomationSequencesGrid.cUserDefinedRepetitionIndex == automationSequence.ReplayRepetition
                 && !mSuppressGUIUpdates)
             {
                 return String.Format(" ({0})", automationSequence.UserDefinedRepetition);
@@ -802,8 +803,8 @@ namespace Vector.CANalyzer.AutomationSequences
                     automationSequence.UserDefinedAnimationPeriod = (int)mNumAnimationTime.Value;
                     // The repetition count is written only while its label is enabled.
                     // EnableMacroEditors enables it only when the sequence is editable and
-                    // ReplayRepetition is 2. In any other mode the spinner keeps a leftover value
-                    // that must not overwrite the stored count.
+                    // ReplayRepetition is the user-defined repetition. In any other mode the
+                    // spinner keeps a leftover value that must not overwrite the stored count.
                     if (mLbUserDefinedRepetition.Enabled)
                     {
                         // The spinner value is rounded half up before the cast, because the cast
@@ -862,7 +863,7 @@ namespace Vector.CANalyzer.AutomationSequences
                     // The label and the spinner share one enabled state. UpdateMacroDetailEditors
                     // reads the label to decide whether the repetition count is saved.
                     mLbUserDefinedRepetition.Enabled = (mNumReplayRepetition.Enabled = editable &&
-                        2 == automationSequence.ReplayRepetition);
+                        AutomationSequencesGrid.cUserDefinedRepetitionIndex == automationSequence.ReplayRepetition);
                     mComboBoxRecordMode.Enabled = editable;
                     mGBMacroDetails.Enabled = true;
                 }
