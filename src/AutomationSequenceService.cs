@@ -1,8 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Runtime.ConstrainedExecution;
-using System.Security;
-using System.Security.Permissions;
 using Vector.CANalyzer.Serialization;
 
 namespace Vector.CANalyzer.AutomationSequences
