@@ -301,10 +301,9 @@ namespace Vector.CANalyzer.AutomationSequences
 
             //store the focused row handle
             mFocusedRowHandle = mSnippetsGridView.FocusedRowHandle;
-            // FocusedRowHandle can come back as int.MinValue, the grid's invalid-handle value.
-            // Storing 0 instead makes RestoreGroupRowState focus the first row and not an invalid
-            // handle.
-            if (mFocusedRowHandle == int.MinValue)
+            // FocusedRowHandle can come back as the grid's InvalidRowHandle. Storing 0 instead
+            // makes RestoreGroupRowState focus the first row and not an invalid handle.
+            if (mFocusedRowHandle == DevExpress.XtraGrid.GridControl.InvalidRowHandle)
                 mFocusedRowHandle = 0;
         }
 
